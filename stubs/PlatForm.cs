@@ -1,7 +1,5 @@
-// Stand-in for the host program, which is not on these machines: the members the plug-in uses,
-// and a Main that executes the plug-in assembly args[0] for the slot args[1].
+// Stand-in for the host program, not on these machines: PlatForm.exe <plug-in assembly> <slot>.
 using System;
-using System.Linq;
 using System.Reflection;
 
 namespace PlatForm
@@ -15,8 +13,8 @@ namespace PlatForm
     {
         static void Main(string[] args)
         {
-            Type t = Assembly.LoadFrom(args[0]).GetTypes().First(typeof(IPlugin).IsAssignableFrom);
-            ((IPlugin)Activator.CreateInstance(t)).Execute(new LANNOTRA.CIO { module = new LANNOTRA.CModule { ID = "I-8017H" }, slotLocate = short.Parse(args[1]) }, false);
+            ((IPlugin)Activator.CreateInstance(Array.Find(Assembly.LoadFrom(args[0]).GetTypes(), typeof(IPlugin).IsAssignableFrom)))
+                .Execute(new LANNOTRA.CIO { module = new LANNOTRA.CModule { ID = "I-8017H" }, slotLocate = short.Parse(args[1]) }, false);
         }
     }
 }
@@ -32,9 +30,6 @@ namespace Utility
 {
     public static class EventCenter
     {
-        public static void Raise(string source, string message)
-        {
-            Console.WriteLine(source + ": " + message);
-        }
+        public static void Raise(string source, string message) => Console.WriteLine(source + ": " + message);
     }
 }
